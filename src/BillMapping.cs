@@ -12,7 +12,7 @@ namespace Raldatro.FastTransaction.Repositories
         public BillMapping()
         {
             // Bill gets a compound WorkId plus CreatedTime index and separate LinkOrderId and
-            // BillOrderId indexes; the false flag is passed as given.
+            // BillOrderId indexes.
             Add<Bill, long>(o => o.Id)
                 .SetIndex(false,
                 o => o.WorkId,
